@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Coins_Creator : MonoBehaviour {
+
+
+	public GameObject coins_set;
+	
+
+	void Start (){
+		// Spawns the coin set at this spot once, when the scene starts.
+		GameObject newT = (GameObject)Instantiate(coins_set);
+		newT.transform.position = transform.position;
+	}
+
+
+	void Main (){}
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+    [System.Serializable]
+	public class Controller_Drift_Bar : MonoBehaviour {
+		
+		
+		/// <summary>
+		/// Fills at 0.2 per second while drifting and drains at 0.4, so an empty bar fills in 5
+		/// seconds and empties in 2.5.
+		/// </summary>
+		public virtual void  Update (){
+			if (Controller_Drift.is_drifting == true && Player.crashed == false){
+				float xplusone = GetComponent<RectTransform>().localScale.x + 0.2f * Time.deltaTime;
+				GetComponent<RectTransform>().localScale = new Vector3(xplusone,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+			}else{
+				float xminusone = GetComponent<RectTransform>().localScale.x - 0.4f * Time.deltaTime;
+				GetComponent<RectTransform>().localScale = new Vector3(xminusone,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+			}
+			
+			// Cuando hay choque la barra se vacia
+			if (Player.crashed == true){
+				float zero = 0;
+				GetComponent<RectTransform>().localScale = new Vector3(zero,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+			}
+			// aumenta el tiempo y la barra se reinicia
+			if (GetComponent<RectTransform>().localScale.x >= 1){
+				// The multiplier is capped at 5. Each level up restarts the bar at 0.2 rather than
+				// 0.
+				if(Controller_Times.times < 5){
+					print ("Increase_Times");
+					Controller_Times.times = Controller_Times.times + 1;
+					float reset = 0.2f;
+					GetComponent<RectTransform>().localScale = new Vector3(reset,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+				}	
+				// At the cap the bar is held full.
+				if(Controller_Times.times >= 5){
+					float complete = 1f;
+					GetComponent<RectTransform>().localScale = new Vector3(complete,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+				}
+			}
+		
+			// disminuye el tiempo y la barra se reinicia
+			if (GetComponent<RectTransform>().localScale.x <= 0){
+				// Losing the top multiplier drops only one step and refills the bar, giving the
+				// player a second chance.
+				if(Controller_Times.times == 5){
+					Controller_Times.times = Controller_Times.times - 1;
+					float complete = 1f;
+					GetComponent<RectTransform>().localScale = new Vector3(complete,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+					}
+				// Below the cap an empty bar resets the multiplier straight to 1.
+				if(Controller_Times.times <= 4){
+					Controller_Times.times = 1;
+					float zero = 0;
+					GetComponent<RectTransform>().localScale = new Vector3(zero,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+				}
+			}
+		}
+	}
