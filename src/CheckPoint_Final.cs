@@ -33,6 +33,15 @@ public class CheckPoint_Final : UnityEngine.MonoBehaviour {
         }
     }
 
+    public virtual void Update() {
+        // Time out before parking: play stops and the try-again table shows.
+        if (!finished && Timer_Controller.time <= 0) {
+            finished = true;
+            Controller.can_play = false;
+            UnityEngine.Object.Instantiate(scoretable_tryagain);
+        }
+    }
+
     public virtual IEnumerator Finished() {
         yield return new UnityEngine.WaitForSeconds(0.4f);
         // Credit is given only while play is allowed, and clearing can_play first stops a second

@@ -28,6 +28,8 @@ public class CheckPoint_Start : UnityEngine.MonoBehaviour {
 
         // The final checkpoint is created 0.1 s later, and this marker then destroys itself.
         yield return new UnityEngine.WaitForSeconds(0.1f);
+        // Set after Camera_Controller.Start has cleared it, so the passengers board.
+        Camera_Controller.change_camera = true;
         Create_CheckPoint_Final();
     }
 

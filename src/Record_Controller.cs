@@ -7,7 +7,7 @@ using UnityEngine.UI;
 		public static int record;	
 		
 		public virtual void  Update (){
-		// Shows only the static value, which other code sets.
-		GetComponent<Text>().text = record.ToString("f0");
+		// Shows the record kept by Controller_Record.
+		GetComponent<Text>().text = Controller_Record.record.ToString("f0");
 	}
 	}

@@ -42,11 +42,5 @@ public class df : MonoBehaviour {
 	
 	}
 	
-	void Update () {
-
-		if(can_show >= 4) Destroy(transform.parent.gameObject);
-		
-	}
-
 
 }
