@@ -50,7 +50,7 @@ using UnityEngine.UI;
 					GetComponent<RectTransform>().localScale = new Vector3(complete,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 					}
 				// Below the cap an empty bar resets the multiplier straight to 1.
-				if(Controller_Times.times <= 4){
+				else if(Controller_Times.times <= 4){
 					Controller_Times.times = 1;
 					float zero = 0;
 					GetComponent<RectTransform>().localScale = new Vector3(zero,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
