@@ -19,6 +19,7 @@ public abstract class World {
 		Console.SetOut(console);
 		Controller.can_play = false;
 		Controller.paused = false;
+		Canvas_Main_Menu.canvas_layer = 0;
 		Player.speed = 0;
 		Player.crashed = Player.accelerating = Player.braking = Player.turn_left = Player.turn_right = Player.turbo = Player.shield = false;
 		Player.turbo_qty = Player.shield_qty = 0;

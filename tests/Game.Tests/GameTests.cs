@@ -4,9 +4,9 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test for each job of the game, run through the scripts as the start joins them.
+/// One test for each thing the game does, run through the scripts as the start joins them.
 /// </summary>
-public class JobTests : World {
+public class GameTests : World {
 
 	[Fact]
 	public void Boot_loads_the_saved_state_and_opens_the_main_menu () {
@@ -24,6 +24,7 @@ public class JobTests : World {
 
 	[Fact]
 	public void Main_menu_shows_the_banner_and_answers_its_buttons () {
+		Canvas_Main_Menu.canvas_layer = 1;
 		Boot();
 		Engine.Play(1.02f);
 		Assert.Equal(2, Said("HeyZap: banner shown"));
