@@ -33,8 +33,6 @@ namespace UnityEngine {
 			if (distance <= maxDistanceDelta || distance == 0) return target;
 			return current + to * (maxDistanceDelta / distance);
 		}
-
-		public override string ToString () => "(" + x.ToString("f1") + ", " + y.ToString("f1") + ", " + z.ToString("f1") + ")";
 	}
 
 	public struct Quaternion {
