@@ -47,13 +47,13 @@ namespace UnityEngine {
 		// An object kept out of the scene, for inspector fields to point at and Instantiate to copy.
 		public static GameObject Prefab (string name) => new GameObject(name) { prefab = true };
 
-		internal static IEnumerable<GameObject> Live () => objects.Where(o => !o.destroyed && !o.transform.root.gameObject.prefab).ToList();
+		internal static List<GameObject> Live () => objects.Where(o => !o.destroyed && !o.transform.root.gameObject.prefab).ToList();
 
 		// One frame: Start where not yet called, Update, coroutines, then destroys and a scene load.
 		public static void Frame (float length) {
 			frame++;
 			Time.frame_length = length;
-			var live = Live().ToList();
+			var live = Live();
 			foreach (var script in Scripts(live)) if (!script.started) {
 				script.started = true;
 				Call(script, "Start", null);
