@@ -47,7 +47,7 @@ namespace UnityEngine {
 		// An object kept out of the scene, for inspector fields to point at and Instantiate to copy.
 		public static GameObject Prefab (string name) => new GameObject(name) { prefab = true };
 
-		internal static List<GameObject> Live () => objects.Where(o => !o.destroyed && !o.transform.root.gameObject.prefab).ToList();
+		internal static List<GameObject> Live () => objects.Where(o => !o.transform.root.gameObject.prefab).ToList();
 
 		// One frame: Start where not yet called, Update, coroutines, then destroys and a scene load.
 		public static void Frame (float length) {
@@ -80,7 +80,7 @@ namespace UnityEngine {
 		}
 
 		static List<MonoBehaviour> Scripts (List<GameObject> live) =>
-			live.Where(o => !o.destroyed && o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(s => s.enabled).ToList();
+			live.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(s => s.enabled).ToList();
 
 		static void Kill (GameObject go) {
 			if (go.destroyed) return;
