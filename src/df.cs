@@ -33,8 +33,9 @@ public class df : MonoBehaviour {
 		yield return new WaitForSeconds(1);
 
 		// Pays 5000 coins after a one second wait, without waiting for the video to finish, and
-		// does not save money to PlayerPrefs.
+		// saves money to PlayerPrefs at once.
 		Controller.money						+= 5000;
+		PlayerPrefs.SetInt("money", Controller.money);
 		
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Money", SendMessageOptions.DontRequireReceiver);
 

@@ -112,7 +112,7 @@ public class RuleTests : World {
 			video.SendMessage("Button_Video");
 			Engine.Play(1.02f);
 		}
-		Assert.Equal(15000, Controller.money);
+		Assert.Equal((15000, 15000), (Controller.money, PlayerPrefs.GetInt("money")));
 		Assert.Equal((3, 3), (Said("HeyZap: video shown"), Said("PlayOneShot money")));
 		Assert.False(panel);
 		var later = new GameObject("Video_Panel");
