@@ -214,8 +214,8 @@ public class Controller : UnityEngine.MonoBehaviour {
         UnityEngine.Application.LoadLevel("MainMenu");
     }
     public virtual void GetInt() {
-        // PlayerPrefs.GetInt returns 0 for a missing key, so 0 means never saved in every read
-        // below.
+        // PlayerPrefs.GetInt returns 0 for a missing key, so 0 means never saved in the reads
+        // below; vehicle 01's items are read with 1 as their default.
         money = UnityEngine.PlayerPrefs.GetInt("money");
         music = UnityEngine.PlayerPrefs.GetInt("music");
         level = UnityEngine.PlayerPrefs.GetInt("level");
@@ -230,18 +230,18 @@ public class Controller : UnityEngine.MonoBehaviour {
         }
         player_object = UnityEngine.PlayerPrefs.GetInt("player_object");
         if (player_object == 0) player_object = 1;
-        player_object_01_item_a = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_a");
-        player_object_01_item_b = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_b");
-        player_object_01_item_c = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_c");
-        player_object_01_item_d = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_d");
-        player_object_01_item_e = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_e");
-        player_object_01_item_f = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_f");
-        player_object_01_item_g = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_g");
-        player_object_01_item_h = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_h");
-        player_object_01_item_i = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_i");
-        player_object_01_item_j = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_j");
-        player_object_01_item_k = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_k");
-        player_object_01_item_l = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_l");
-        player_object_01_item_m = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_m");
+        player_object_01_item_a = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_a", 1);
+        player_object_01_item_b = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_b", 1);
+        player_object_01_item_c = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_c", 1);
+        player_object_01_item_d = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_d", 1);
+        player_object_01_item_e = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_e", 1);
+        player_object_01_item_f = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_f", 1);
+        player_object_01_item_g = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_g", 1);
+        player_object_01_item_h = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_h", 1);
+        player_object_01_item_i = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_i", 1);
+        player_object_01_item_j = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_j", 1);
+        player_object_01_item_k = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_k", 1);
+        player_object_01_item_l = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_l", 1);
+        player_object_01_item_m = UnityEngine.PlayerPrefs.GetInt("player_object_01_item_m", 1);
     }
 }

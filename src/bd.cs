@@ -12,8 +12,8 @@ using UnityEngine;
 	
 		public virtual void  OnTriggerStay ( Collider other  ){
 
-			// Checked every physics step while overlapping. The Destroy below is what keeps the
-			// bonus from repeating.
+			// Checked every physics step while overlapping. Destroy waits for the end of the frame,
+			// so CheckPoint_Time turns the object off first to keep the bonus from repeating.
 			if(other.transform.tag == "Player")
 				CheckPoint_Time ();
 		}
@@ -24,6 +24,7 @@ using UnityEngine;
 			Timer_Controller.time = Timer_Controller.time + 20;
 			GameObject obj = Instantiate(effect);
 			obj.transform.position = transform.position;
+			gameObject.SetActive(false);
 			Destroy(gameObject);
 		}
 	}

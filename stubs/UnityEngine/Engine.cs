@@ -244,7 +244,7 @@ namespace UnityEngine {
 
 		static Dictionary<string, int> ints = new Dictionary<string, int>();
 
-		public static int GetInt (string key) => ints.TryGetValue(key, out var value) ? value : 0;
+		public static int GetInt (string key, int defaultValue = 0) => ints.TryGetValue(key, out var value) ? value : defaultValue;
 		public static void SetInt (string key, int value) { ints[key] = value; }
 		public static void DeleteAll () { ints.Clear(); }
 	}

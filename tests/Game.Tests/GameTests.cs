@@ -16,6 +16,7 @@ public class GameTests : World {
 		Assert.Equal(1, Said("Screen 1280x800 full screen"));
 		Assert.Equal(1, Said("Screen sleepTimeout -1"));
 		Assert.Equal((20000, 1, 1, 1), (Controller.money, Controller.level, Controller.player_object, PlayerPrefs.GetInt("played")));
+		Assert.Equal((1, 1), (Controller.player_object_01_item_b, Controller.player_object_01_item_m));
 		Assert.Equal("Boot", Application.loadedLevelName);
 		Engine.Play(2);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
