@@ -171,7 +171,7 @@ public class GameTests : World {
 	[Fact]
 	public void Shop_opens_from_dp_and_closes () {
 		Scenes.Services();
-		var opener = Add<dp>("Shop");
+		var opener = Add<Shop_Opener>("Shop");
 		opener.shop = Engine.Prefab("Canvas_Shop");
 		opener.shop.AddComponent<Canvas_Shop>();
 		opener.SendMessage("Shop");

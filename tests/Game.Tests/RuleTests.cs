@@ -87,7 +87,7 @@ public class RuleTests : World {
 	public void Lockers_with_too_little_money_open_the_shop_and_stay () {
 		Scenes.Services();
 		Controller.money = 4999;
-		Add<dp>("Shop").shop = Engine.Prefab("Canvas_Shop");
+		Add<Shop_Opener>("Shop").shop = Engine.Prefab("Canvas_Shop");
 		var paint = Add<Button_Locker_item_b>("locker_01");
 		var tune = Add<Button_Locker_item_m>("locker_01");
 		Frame();
@@ -104,10 +104,10 @@ public class RuleTests : World {
 	[Fact]
 	public void Video_rewards_pay_three_times_then_go_and_only_one_gift_exists () {
 		Scenes.Services();
-		df.can_show = 1;
+		Button_Video_Reward.can_show = 1;
 		Controller.money = 0;
 		var panel = new GameObject("Video_Panel");
-		var video = Add<df>("Button_Video", panel.transform);
+		var video = Add<Button_Video_Reward>("Button_Video", panel.transform);
 		for (int i = 0; i < 3; i++) {
 			video.SendMessage("Button_Video");
 			Engine.Play(1.02f);
@@ -116,7 +116,7 @@ public class RuleTests : World {
 		Assert.Equal((3, 3), (Said("HeyZap: video shown"), Said("PlayOneShot money")));
 		Assert.False(panel);
 		var later = new GameObject("Video_Panel");
-		Add<df>("Button_Video", later.transform);
+		Add<Button_Video_Reward>("Button_Video", later.transform);
 		Frame();
 		Assert.False(later);
 
@@ -207,7 +207,7 @@ public class RuleTests : World {
 		Timer_Controller.time = 20;
 		var timer = Hud<Timer_Controller>("Timer");
 		var set = Engine.Prefab("CheckPoint_Time_Set");
-		set.AddComponent<bd>().effect = Engine.Prefab("Effect");
+		set.AddComponent<CheckPoint_Time_Trigger>().effect = Engine.Prefab("Effect");
 		var creator = Add<CheckPoint_Time_Creator>("Creator");
 		creator.checkpoint_time_set = set;
 		creator.transform.position = new Vector3(5, 0, 50);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
     [System.Serializable]
-	public class bd : MonoBehaviour {
+	public class CheckPoint_Time_Trigger : MonoBehaviour {
 
 		public GameObject effect;
 

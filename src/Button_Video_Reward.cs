@@ -6,7 +6,7 @@ using System.Collections;
 /// button removes its parent.
 /// </summary>
 [System.Serializable]
-public class df : MonoBehaviour {
+public class Button_Video_Reward : MonoBehaviour {
 
 	public static int can_show = 1;
 

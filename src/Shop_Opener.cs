@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class dp : MonoBehaviour {
+public class Shop_Opener : MonoBehaviour {
 
 	public GameObject shop;
 
