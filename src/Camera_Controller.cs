@@ -27,9 +27,8 @@ public class Camera_Controller : UnityEngine.MonoBehaviour {
         passenger_creator = UnityEngine.GameObject.Find("Passenger_Creator");
     }
     public virtual void Update() {
-        bool h = true;
         // Clearing the flag first means one request starts exactly one coroutine.
-        if (change_camera == h) {
+        if (change_camera == true) {
             change_camera = false;
             StartCoroutine(Change_Camera());
         }

@@ -17,9 +17,8 @@ public class CheckPoint_Final : UnityEngine.MonoBehaviour {
         Arrow.target = transform;
         Distance_To_CheckPoint.checkpoint = transform;
         // The goal sits along z at level * 800, so level 3 places it at z = 2400.
-        int distance_sq = Controller.level * 800;
         UnityEngine.Vector3 position = transform.position;
-        position.z = distance_sq;
+        position.z = Controller.level * 800;
         transform.position = position;
     }
 

@@ -34,7 +34,7 @@ public class CheckPoint_Start : UnityEngine.MonoBehaviour {
     }
 
     public virtual void Create_CheckPoint_Final() {
-        UnityEngine.GameObject checkpoint_obj = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(checkpoint_final);
+        UnityEngine.Object.Instantiate(checkpoint_final);
 
         UnityEngine.Object.Destroy(gameObject);
     }

@@ -15,10 +15,8 @@ public class Coins_Trigger : MonoBehaviour {
 	
 	void  OnTriggerEnter ( Collider other  ){
 
-		var temp_01 = true;
-
 		// Coins are ignored while play is stopped, even when the player touches them.
-		if (Controller.can_play == temp_01 ) {
+		if (Controller.can_play == true) {
 
 		if (other.transform.tag == "Player")
 		{

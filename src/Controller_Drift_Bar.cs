@@ -11,17 +11,16 @@ using UnityEngine.UI;
 		/// </summary>
 		public virtual void  Update (){
 			if (Controller_Drift.is_drifting == true && Player.crashed == false){
-				float xplusone = GetComponent<RectTransform>().localScale.x + 0.2f * Time.deltaTime;
-				GetComponent<RectTransform>().localScale = new Vector3(xplusone,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+				float xplus = GetComponent<RectTransform>().localScale.x + 0.2f * Time.deltaTime;
+				GetComponent<RectTransform>().localScale = new Vector3(xplus,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 			}else{
-				float xminusone = GetComponent<RectTransform>().localScale.x - 0.4f * Time.deltaTime;
-				GetComponent<RectTransform>().localScale = new Vector3(xminusone,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+				float xminus = GetComponent<RectTransform>().localScale.x - 0.4f * Time.deltaTime;
+				GetComponent<RectTransform>().localScale = new Vector3(xminus,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 			}
 			
 			// Cuando hay choque la barra se vacia
 			if (Player.crashed == true){
-				float zero = 0;
-				GetComponent<RectTransform>().localScale = new Vector3(zero,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+				GetComponent<RectTransform>().localScale = new Vector3(0,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 			}
 			// aumenta el tiempo y la barra se reinicia
 			if (GetComponent<RectTransform>().localScale.x >= 1){
@@ -30,13 +29,11 @@ using UnityEngine.UI;
 				if(Controller_Times.times < 5){
 					print ("Increase_Times");
 					Controller_Times.times = Controller_Times.times + 1;
-					float reset = 0.2f;
-					GetComponent<RectTransform>().localScale = new Vector3(reset,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+					GetComponent<RectTransform>().localScale = new Vector3(0.2f,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 				}	
 				// At the cap the bar is held full.
 				if(Controller_Times.times >= 5){
-					float complete = 1f;
-					GetComponent<RectTransform>().localScale = new Vector3(complete,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+					GetComponent<RectTransform>().localScale = new Vector3(1,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 				}
 			}
 		
@@ -46,14 +43,12 @@ using UnityEngine.UI;
 				// player a second chance.
 				if(Controller_Times.times == 5){
 					Controller_Times.times = Controller_Times.times - 1;
-					float complete = 1f;
-					GetComponent<RectTransform>().localScale = new Vector3(complete,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+					GetComponent<RectTransform>().localScale = new Vector3(1,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 					}
 				// Below the cap an empty bar resets the multiplier straight to 1.
 				else if(Controller_Times.times <= 4){
 					Controller_Times.times = 1;
-					float zero = 0;
-					GetComponent<RectTransform>().localScale = new Vector3(zero,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+					GetComponent<RectTransform>().localScale = new Vector3(0,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 				}
 			}
 		}

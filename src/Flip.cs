@@ -10,10 +10,9 @@ public class Flip : MonoBehaviour {
 		// Random.Range with ints excludes the upper bound, giving 1 to 9; values 1 to 5 flip,
 		// about five chances in nine.
 		if(Random.Range(1, 10) < 6){
-			int h							= -1;
 			Vector3 scale					= transform.localScale;
 			// Sets y scale to -1 regardless of its previous size, mirroring the object.
-			scale.y							= h;
+			scale.y							= -1;
 			transform.localScale			= scale;
 		}
 		

@@ -18,7 +18,6 @@ using UnityEngine;
 		}
 
 		public virtual void  Fuel_Add (){
-			float complete = 1f;
-			GetComponent<RectTransform>().localScale = new Vector3(complete,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
+			GetComponent<RectTransform>().localScale = new Vector3(1,GetComponent<RectTransform>().localScale.y,GetComponent<RectTransform>().localScale.z);
 		}
 	}

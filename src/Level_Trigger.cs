@@ -35,14 +35,12 @@ public class Level_Trigger : MonoBehaviour {
 	
 	void OnTriggerEnter (Collider other) {
 		
-		bool lf = true;
-		
 		if(other.transform.tag == "Player")
 		{
 			
 			// Forward spawns only once per trigger because its flag is cleared; backward, left and
 			// right spawn again on every entry.
-			if(forward			== lf) { 				
+			if(forward			== true) { 				
 				forward		= false;
 				GameObject forward_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
 				Vector3 forward_position = forward_.transform.position;
@@ -53,7 +51,7 @@ public class Level_Trigger : MonoBehaviour {
 				// Replace leaves the name unchanged when it has no "city" in it.
 				forward_.name = forward_.name.Replace("city", "cityclone");
 			}
-			if(backward 		== lf) { 
+			if(backward 		== true) { 
 				GameObject backward_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
 				backward_.name = backward_.name.Replace("city", "cityclone");
 				Vector3 backward_position = backward_.transform.position;
@@ -61,14 +59,14 @@ public class Level_Trigger : MonoBehaviour {
 				backward_.transform.position = backward_position;
 			}
 
-			if(left 		== lf) {
+			if(left 		== true) {
 				GameObject left_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
 				left_.name = left_.name.Replace("city", "cityclone");
 				Vector3 left_position = left_.transform.position;
 				left_position.x = transform.parent.transform.position.x - distance;
 				left_.transform.position = left_position;
 			}
-			if(right			== lf) {
+			if(right			== true) {
 				GameObject right_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
 				right_.name = right_.name.Replace("city", "cityclone");
 				Vector3 right_position = right_.transform.position;

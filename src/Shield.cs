@@ -8,10 +8,9 @@ public class Shield : MonoBehaviour {
 		
 	
 	void  Update () {
-		var temp_01 = true;
 		
 		// The shield object's visibility follows Player.shield every frame.
-		if ( Player.shield  == temp_01 ) {
+		if ( Player.shield == true) {
 			
 			shield.SetActive(true);
 			

@@ -12,11 +12,10 @@ public class Shield_Trigger : MonoBehaviour {
 	
 	void Start (){
 		
-		var temp_01 = true;
 		player = GameObject.Find ("Player");
 		
 		// No new shield pickup is kept while one is held or already active.
-		if( Player.shield_qty == 1 || Player.shield  == temp_01 )
+		if( Player.shield_qty == 1 || Player.shield == true)
 		{
 			Destroy (gameObject);
 		}

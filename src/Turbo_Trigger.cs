@@ -11,11 +11,10 @@ public class Turbo_Trigger : MonoBehaviour {
 
 	void Start (){
 
-		var temp_01 = true;
 		player = GameObject.Find ("Player");
 		
 		// The pickup removes itself while a turbo is held or active.
-		if( Player.turbo_qty == 1 || Player.turbo  == temp_01 )
+		if( Player.turbo_qty == 1 || Player.turbo == true)
 		{
 			Destroy (gameObject);
 		}

@@ -8,10 +8,9 @@ public class Var_Test : UnityEngine.MonoBehaviour {
     /// Test switches apply one second after start. The added money is not saved to PlayerPrefs.
     /// </summary>
     public virtual IEnumerator Start() {
-        bool h = true;
         yield return new UnityEngine.WaitForSeconds(1);
-        if (resert_vars == h) UnityEngine.PlayerPrefs.DeleteAll();
-        if (add_money_small == h) Controller.money += 60000;
-        if (add_money_big == h) Controller.money += 8800000;
+        if (resert_vars == true) UnityEngine.PlayerPrefs.DeleteAll();
+        if (add_money_small == true) Controller.money += 60000;
+        if (add_money_big == true) Controller.money += 8800000;
     }
 }
