@@ -9,7 +9,7 @@ public class Camera_Touch : MonoBehaviour {
 	
 	private float h;
 	private float v;
-	private float horozontalSpeed = 1f;
+	private float horizontalSpeed = 1f;
 	
 	public bool can_rotate = true;
 	public float can_rotate_count;
@@ -22,28 +22,28 @@ public class Camera_Touch : MonoBehaviour {
 		
 			if (angle == "X") {
 			
-				var x = transform.eulerAngles.x + rotationSpeed * Time.deltaTime;
-				var y = transform.eulerAngles;
-				y.x = x;
-				transform.eulerAngles = y;
+				var angleX = transform.eulerAngles.x + rotationSpeed * Time.deltaTime;
+				var eulerX = transform.eulerAngles;
+				eulerX.x = angleX;
+				transform.eulerAngles = eulerX;
 			
 			}
 			
 			if (angle == "Y") {
 			
-				var xb = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
-				var yb = transform.eulerAngles;
-				yb.y = xb;
-				transform.eulerAngles = yb;
+				var angleY = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
+				var eulerY = transform.eulerAngles;
+				eulerY.y = angleY;
+				transform.eulerAngles = eulerY;
 			
 			}
 			
 			if (angle == "Z") {
 			
-				var xc = transform.eulerAngles.z + rotationSpeed * Time.deltaTime;
-				var yc = transform.eulerAngles;
-				yc.z = xc;
-				transform.eulerAngles = yc;
+				var angleZ = transform.eulerAngles.z + rotationSpeed * Time.deltaTime;
+				var eulerZ = transform.eulerAngles;
+				eulerZ.z = angleZ;
+				transform.eulerAngles = eulerZ;
 			
 			}
 		
@@ -66,7 +66,7 @@ public class Camera_Touch : MonoBehaviour {
 				can_rotate = false;
 				can_rotate_count = 0;
 			
-				h = horozontalSpeed * touch.deltaPosition.x;
+				h = horizontalSpeed * touch.deltaPosition.x;
 				// Turns about the world Y axis by the finger's pixel movement, so a 20 pixel swipe
 				// turns 20 degrees.
 				transform.Rotate(0, h, 0, Space.World);

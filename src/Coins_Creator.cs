@@ -9,8 +9,8 @@ public class Coins_Creator : MonoBehaviour {
 
 	void Start (){
 		// Spawns the coin set at this spot once, when the scene starts.
-		GameObject newT = (GameObject)Instantiate(coins_set);
-		newT.transform.position = transform.position;
+		GameObject coins = (GameObject)Instantiate(coins_set);
+		coins.transform.position = transform.position;
 	}
 
 

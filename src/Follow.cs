@@ -21,9 +21,9 @@ public class Follow : MonoBehaviour {
 		
 		// Eases this object's z toward 4 units behind the player. Only z follows; x and y stay
 		// fixed.
-		var targetYVerticlaePos = Mathf.SmoothDamp (	transform.position.z ,	player.transform.position.z - distance, 
+		var targetZ = Mathf.SmoothDamp (	transform.position.z ,	player.transform.position.z - distance, 
 			                                              ref yVelocity , 	smoothTime	);
-		transform.position = new Vector3(transform.position.x, transform.position.y, targetYVerticlaePos);
+		transform.position = new Vector3(transform.position.x, transform.position.y, targetZ);
 
 		
 	}

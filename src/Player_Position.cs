@@ -29,8 +29,8 @@ public class Player_Position : MonoBehaviour {
 		if (position == 1) {
 
 		// With smoothTime 0.3, x gets close to the target in about a second.
-		var targetYVerticlaePos = Mathf.SmoothDamp (	transform.position.x ,	position_01 , ref yVelocity , 	smoothTime	);
-		transform.position = new Vector3(targetYVerticlaePos, transform.position.y, transform.position.z);
+		var targetX = Mathf.SmoothDamp (	transform.position.x ,	position_01 , ref yVelocity , 	smoothTime	);
+		transform.position = new Vector3(targetX, transform.position.y, transform.position.z);
 
 
 		}
@@ -38,8 +38,8 @@ public class Player_Position : MonoBehaviour {
 		
 		if (position == 2) {
 
-		var targetYVerticlaePos = Mathf.SmoothDamp (	transform.position.x ,	position_02 , ref yVelocity , 	smoothTime	);
-		transform.position = new Vector3(targetYVerticlaePos, transform.position.y, transform.position.z);
+		var targetX = Mathf.SmoothDamp (	transform.position.x ,	position_02 , ref yVelocity , 	smoothTime	);
+		transform.position = new Vector3(targetX, transform.position.y, transform.position.z);
 
 		}
 
@@ -47,16 +47,16 @@ public class Player_Position : MonoBehaviour {
 
 		if (position == 3) {
 
-		var targetYVerticlaePos = Mathf.SmoothDamp (	transform.position.x ,	position_03 , ref yVelocity , 	smoothTime	);
-		transform.position = new Vector3(targetYVerticlaePos, transform.position.y, transform.position.z);
+		var targetX = Mathf.SmoothDamp (	transform.position.x ,	position_03 , ref yVelocity , 	smoothTime	);
+		transform.position = new Vector3(targetX, transform.position.y, transform.position.z);
 
 		}
 		
 		
 		if (position == 4) {
 
-		var targetYVerticlaePos = Mathf.SmoothDamp (	transform.position.x ,	position_04 , ref yVelocity , 	smoothTime	);
-		transform.position = new Vector3(targetYVerticlaePos, transform.position.y, transform.position.z);
+		var targetX = Mathf.SmoothDamp (	transform.position.x ,	position_04 , ref yVelocity , 	smoothTime	);
+		transform.position = new Vector3(targetX, transform.position.y, transform.position.z);
 
 		}
 

@@ -9,15 +9,13 @@ public class Position_Find : MonoBehaviour {
 		// probe so the snap happens only once.
 		if (other.transform.name == "CheckPoint_Create_Position")
 		{
-			float x = other.transform.position.x;
-			Vector3 temp = transform.parent.transform.position;
-			temp.x = x;
-			transform.parent.transform.position = temp;
+			Vector3 position = transform.parent.transform.position;
+			position.x = other.transform.position.x;
+			transform.parent.transform.position = position;
 
-			float z = other.transform.position.z;
-			Vector3 temp2 = transform.parent.transform.position;
-			temp2.z = z;
-			transform.parent.transform.position = temp2;
+			position = transform.parent.transform.position;
+			position.z = other.transform.position.z;
+			transform.parent.transform.position = position;
 
 			Destroy(gameObject);
 		}

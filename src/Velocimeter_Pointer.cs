@@ -13,9 +13,9 @@ public class Velocimeter_Pointer : MonoBehaviour {
 		// The needle angle is 1.4 degrees per unit of speed; a speed of 100 gives 140 degrees.
 		var rotacao = Player.speed*1.4f;
 	
-		var temp02 = transform.eulerAngles;
-		temp02.z = rotacao;
-		transform.eulerAngles = temp02;
+		var euler = transform.eulerAngles;
+		euler.z = rotacao;
+		transform.eulerAngles = euler;
 
 	}
 	
