@@ -14,7 +14,7 @@ public class Button_Gift : MonoBehaviour {
 		// Only one gift exists at a time; the new instance is named "Gift" so this lookup finds it
 		// next press.
 		if(!GameObject.Find("Gift")){
-			GameObject spec = (GameObject)Instantiate(gift);
+			GameObject spec = Instantiate(gift);
 			spec.transform.name = "Gift";
 		}
 		

@@ -39,7 +39,7 @@ public class Camera_Controller : UnityEngine.MonoBehaviour {
         controls.SetActive(false);
         // Integer Random.Range excludes its maximum, so indexes run from 0 to passenger_qty-1.
         // passenger_qty must not exceed the array length.
-        UnityEngine.Transform passenger_obj_01 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(passenger[UnityEngine.Random.Range(0, passenger_qty)]);
+        UnityEngine.Transform passenger_obj_01 = UnityEngine.Object.Instantiate(passenger[UnityEngine.Random.Range(0, passenger_qty)]);
         UnityEngine.Vector3 position_01 = passenger_obj_01.transform.localPosition;
         // Only x and z are copied from the spawner, and y keeps the prefab's value.
         position_01.x = passenger_creator.transform.position.x;
@@ -51,7 +51,7 @@ public class Camera_Controller : UnityEngine.MonoBehaviour {
         // Range(1, 10) yields 1-9, and values 1-5 pass, so each extra passenger appears with a 5
         // in 9 chance.
         if (UnityEngine.Random.Range(1, 10) < 6) {
-            UnityEngine.Transform passenger_obj_02 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(passenger[UnityEngine.Random.Range(0, passenger_qty)]);
+            UnityEngine.Transform passenger_obj_02 = UnityEngine.Object.Instantiate(passenger[UnityEngine.Random.Range(0, passenger_qty)]);
             UnityEngine.Vector3 position_02 = passenger_obj_02.transform.localPosition;
             position_02.x = passenger_creator.transform.position.x;
             passenger_obj_02.transform.localPosition = position_02;
@@ -61,7 +61,7 @@ public class Camera_Controller : UnityEngine.MonoBehaviour {
         }
         yield return new UnityEngine.WaitForSeconds(0.2f);
         if (UnityEngine.Random.Range(1, 10) < 6) {
-            UnityEngine.Transform passenger_obj_03 = (UnityEngine.Transform)UnityEngine.Object.Instantiate(passenger[UnityEngine.Random.Range(0, passenger_qty)]);
+            UnityEngine.Transform passenger_obj_03 = UnityEngine.Object.Instantiate(passenger[UnityEngine.Random.Range(0, passenger_qty)]);
             UnityEngine.Vector3 position_03 = passenger_obj_03.transform.localPosition;
             position_03.x = passenger_creator.transform.position.x;
             passenger_obj_03.transform.localPosition = position_03;

@@ -28,7 +28,7 @@ public class Canvas_Garage : MonoBehaviour {
 	
 		Canvas_Main_Menu.canvas_layer = 1;
 		
-		var item = (GameObject)Instantiate(menu_item_b);
+		var item = Instantiate(menu_item_b);
 		// Item buttons find the current preview by this exact name; if it changes, none of them
 		// will swap the preview.
 		item.transform.name = "menu_item";
@@ -50,7 +50,7 @@ public class Canvas_Garage : MonoBehaviour {
 			// briefly share the name "menu_item".
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_b);
+			var item = Instantiate(menu_item_b);
 			item.transform.name = "menu_item";
  
 		}
@@ -65,7 +65,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_c);
+			var item = Instantiate(menu_item_c);
 			item.transform.name = "menu_item";
  
 		}
@@ -80,7 +80,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_d);
+			var item = Instantiate(menu_item_d);
 			item.transform.name = "menu_item";
  
 		}
@@ -95,7 +95,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_e);
+			var item = Instantiate(menu_item_e);
 			item.transform.name = "menu_item";
  
 		}
@@ -110,7 +110,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_f);
+			var item = Instantiate(menu_item_f);
 			item.transform.name = "menu_item";
  
 		}
@@ -125,7 +125,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_g);
+			var item = Instantiate(menu_item_g);
 			item.transform.name = "menu_item";
  
 		}
@@ -140,7 +140,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_h);
+			var item = Instantiate(menu_item_h);
 			item.transform.name = "menu_item";
  
 		}
@@ -155,7 +155,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_i);
+			var item = Instantiate(menu_item_i);
 			item.transform.name = "menu_item";
  
 		}
@@ -170,7 +170,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_j);
+			var item = Instantiate(menu_item_j);
 			item.transform.name = "menu_item";
  
 		}
@@ -185,7 +185,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_k);
+			var item = Instantiate(menu_item_k);
 			item.transform.name = "menu_item";
  
 		}
@@ -200,7 +200,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_l);
+			var item = Instantiate(menu_item_l);
 			item.transform.name = "menu_item";
  
 		}
@@ -215,7 +215,7 @@ public class Canvas_Garage : MonoBehaviour {
 			
 			Destroy(GameObject.Find("menu_item"));
 			
-			var item = (GameObject)Instantiate(menu_item_m);
+			var item = Instantiate(menu_item_m);
 			item.transform.name = "menu_item";
  
 		}

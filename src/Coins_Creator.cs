@@ -9,7 +9,7 @@ public class Coins_Creator : MonoBehaviour {
 
 	void Start (){
 		// Spawns the coin set at this spot once, when the scene starts.
-		GameObject coins = (GameObject)Instantiate(coins_set);
+		GameObject coins = Instantiate(coins_set);
 		coins.transform.position = transform.position;
 	}
 

@@ -42,7 +42,7 @@ public class Level_Trigger : MonoBehaviour {
 			// right spawn again on every entry.
 			if(forward			== true) { 				
 				forward		= false;
-				GameObject forward_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
+				GameObject forward_ = Instantiate(level[Random.Range(0, level_qty)]);
 				Vector3 forward_position = forward_.transform.position;
 				// Only one axis is moved; the others keep the prefab's own position, so prefabs
 				// must be placed on the same line.
@@ -52,7 +52,7 @@ public class Level_Trigger : MonoBehaviour {
 				forward_.name = forward_.name.Replace("city", "cityclone");
 			}
 			if(backward 		== true) { 
-				GameObject backward_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
+				GameObject backward_ = Instantiate(level[Random.Range(0, level_qty)]);
 				backward_.name = backward_.name.Replace("city", "cityclone");
 				Vector3 backward_position = backward_.transform.position;
 				backward_position.z = transform.parent.transform.position.z - distance;
@@ -60,14 +60,14 @@ public class Level_Trigger : MonoBehaviour {
 			}
 
 			if(left 		== true) {
-				GameObject left_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
+				GameObject left_ = Instantiate(level[Random.Range(0, level_qty)]);
 				left_.name = left_.name.Replace("city", "cityclone");
 				Vector3 left_position = left_.transform.position;
 				left_position.x = transform.parent.transform.position.x - distance;
 				left_.transform.position = left_position;
 			}
 			if(right			== true) {
-				GameObject right_ = (GameObject)Instantiate(level[Random.Range(0, level_qty)]);
+				GameObject right_ = Instantiate(level[Random.Range(0, level_qty)]);
 				right_.name = right_.name.Replace("city", "cityclone");
 				Vector3 right_position = right_.transform.position;
 				right_position.x = transform.parent.transform.position.x + distance;

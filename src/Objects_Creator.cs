@@ -56,7 +56,7 @@ using UnityEngine;
 		public virtual void  Create (){
 			// The int overload of Random.Range excludes the max, so indices run from 0 to
 			// object_qty - 1.
-			GameObject instancia = (GameObject)(Instantiate(@object[Random.Range(0, object_qty)]));
+			GameObject instancia = Instantiate(@object[Random.Range(0, object_qty)]);
 			Vector3 instancia_position = instancia.transform.position;
 			instancia_position.x = transform.position.x;
 			instancia.transform.position = instancia_position;
