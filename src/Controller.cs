@@ -205,8 +205,7 @@ public class Controller : UnityEngine.MonoBehaviour {
         // Kept across scene loads so the static state and this object persist after MainMenu
         // loads.
         UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen awake.
-        UnityEngine.Screen.sleepTimeout = -1;
+        UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
         // Saved state is loaded before the menu scene, so menu scripts see it.
         GetInt();
         // Two-second pause before MainMenu loads.

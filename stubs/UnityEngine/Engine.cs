@@ -239,6 +239,10 @@ namespace UnityEngine {
 		}
 	}
 
+	public static class SleepTimeout {
+		public const int NeverSleep = -1;
+	}
+
 	// Saved data, in memory for the run.
 	public static class PlayerPrefs {
 
