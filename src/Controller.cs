@@ -62,8 +62,7 @@ public class Controller : UnityEngine.MonoBehaviour {
     [System.NonSerialized]
     public static int player_object_08_price = 240000;
     /// <summary>
-    /// Item flags default to 1, but GetInt reloads vehicle 01's items a-m, and a missing key reads
-    /// as 0, so on a fresh install those items become 0.
+    /// Item flags default to 1; GetInt reloads vehicle 01's items a-m with that same default.
     /// </summary>
     [System.NonSerialized]
     public static int player_object_01_item_a = 1;
